@@ -132,14 +132,17 @@ namespace SolvoRio.EFTFPX.Sending
                 PrevChecksum = "";
                 FinalChecksum = "";
 
-                // The first payment that fails stops the loop. The bank link is then not
-                // activated, though blocks already written stay in the file.
+                // The first payment that fails stops the loop. The file is closed and the bank
+                // link is then not activated, though blocks already written stay in the file.
                 if (Generate_PayMul(mPayment[icnt]) == false)
                 { 
+                    CloseTextFile();
                     return iReturn; 
                 }
             }
-            // The bank link is activated only after every payment block has been written.
+            // The bank link is activated only after every payment block has been written and
+            // the file closed.
+            CloseTextFile();
             iReturn = BizLink_Routine.Activate();
             return iReturn;
         }
@@ -541,11 +544,6 @@ namespace SolvoRio.EFTFPX.Sending
                     MessageBox.Show("Process EFT have some error ...", "Generate EDI File", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return iResult;
                 }
-                finally
-                {
-                    // The writer is closed after every payment, whether it succeeded or failed.
-                    CloseTextFile();
-                }
             }
             iResult = true;
             return iResult;
@@ -597,6 +595,8 @@ namespace SolvoRio.EFTFPX.Sending
                     Total_PayItemAmount += Convert.ToDecimal(drItem["AMOUNT"]);
                     sTotalSEQ += Convert.ToDouble(drItem["AMOUNT"].ToString());
                 }
+                // CNT 160 counts the pay items (SEQ segments) of this payment.
+                iTotalRecords = icnt;
 
                 iResult = true;
             }

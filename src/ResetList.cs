@@ -205,15 +205,8 @@ namespace SolvoRio.EFTFPX.Sending
                 lValue = DResult == DialogResult.Yes;
                 if (lValue)
                 {
-                    lValue = LoadingThread.ThreadState == ThreadState.Stopped;
-                    if (!lValue)
-                    {
-                        LoadingThread.Start();
-                    }
-                    else
-                    {
-                        LoadingThread.Resume();
-                    }
+                    LoadingThread = new Thread(DoSplash);
+                    LoadingThread.Start();
 
                     Cursor.Current = Cursors.WaitCursor;
 
@@ -263,7 +256,7 @@ namespace SolvoRio.EFTFPX.Sending
 
         private bool LoadTable()
         {
-            sfilter = " where (sending=-1) ";
+            sfilter = " where (sending<>0) ";
 
             if (!GetMainView_PaymentRecords(DBTable_Payment, sfilter, ref EFTDataset))
                 return false;

@@ -4,11 +4,10 @@ using System.Diagnostics;
 using System.IO;
 using SolvoRio.Library.DBComponents;
 using System.Threading;
-using ERMS.TableCenter.ShareTable;
-using EFTFPX.TableCenter;
-using EFTFPX.Checksum;
-using SolvoRio.StandardFormTable;
-using SolvoRio.Library.Resources;
+using SolvoRio.ERMS.ShareTable;
+using SolvoRio.EFTFPX.TableCenter;
+using SolvoRio.EFTFPX.Checksum;
+using SolvoRio.Library_Resources;
 
 namespace SolvoRio.EFTFPX.Sending
 {

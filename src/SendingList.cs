@@ -7,16 +7,12 @@ using System.Data;
 using System.Windows.Forms;
 using System.Timers;
 
-using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraEditors;
 
 using SolvoRio.Library.DBComponents;
@@ -27,7 +23,6 @@ using SolvoRio.EFTFPX.ApplInfo;
 using SolvoRio.EFTFPX.Checksum;
 using SolvoRio.EFTFPX.DBFunction;
 using SolvoRio.EFTFPX.TableCenter;
-using SolvoRio.StandardFormTable;
 using SolvoRio.EFTFPX.EFTEntry;
 
 namespace SolvoRio.EFTFPX.Sending

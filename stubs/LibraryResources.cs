@@ -1,0 +1,87 @@
+// Stand-in for the maker's SolvoRio.Library_Resources, which is not in this repository and can't be had:
+// the shared settings, form tools, splash screen and company profile that the screens call.
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace SolvoRio.Library_Resources
+{
+    public enum ClosePrevouisForm { NO, AllPrevouisForms }
+
+    public class GlobalParameter
+    {
+        public static IFormatProvider GBDateFormat = CultureInfo.GetCultureInfo("en-GB").DateTimeFormat;
+    }
+
+    public class FormTools
+    {
+        private static readonly List<Form> opened = new List<Form>();
+
+        public static void OpenSecondForm(ref Form form, string caption, Form parent, ClosePrevouisForm close)
+        {
+            if (close == ClosePrevouisForm.AllPrevouisForms)
+            {
+                foreach (Form previous in opened.ToArray())
+                    previous.Close();
+            }
+            form.Text = caption;
+            form.FormClosed += (s, e) => opened.Remove((Form)s);
+            opened.Add(form);
+            form.Show(parent);
+        }
+    }
+
+    public class SplashScreen : Form
+    {
+        public SplashScreen()
+        {
+            Text = "Please wait";
+            ControlBox = false;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(240, 60);
+            Controls.Add(new Label { Text = "Processing, please wait ...", Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
+        }
+
+        // Under Mono this dialog, shown on a thread of its own, disables every open form, and its thread is
+        // aborted before it can enable them again; so once shown it enables them itself, on their own threads.
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (form != this && form.IsHandleCreated)
+                    form.BeginInvoke((Action)(() => form.Enabled = true));
+            }
+        }
+    }
+}
+
+namespace SolvoRio.Library_Resources.StandardForm
+{
+    public class CompanyProfile
+    {
+        public class FieldName_Profile
+        {
+            public string Name = "";
+            public string Address1 = "";
+            public string Address2 = "";
+            public string Address3 = "";
+        }
+
+        public FieldName_Profile GetFieldName_Profile()
+        {
+            return new FieldName_Profile
+            {
+                Name = ConfigurationManager.AppSettings["CompanyName"] ?? "",
+                Address1 = ConfigurationManager.AppSettings["CompanyAddress1"] ?? "",
+                Address2 = ConfigurationManager.AppSettings["CompanyAddress2"] ?? "",
+                Address3 = ConfigurationManager.AppSettings["CompanyAddress3"] ?? ""
+            };
+        }
+    }
+}
