@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Drawing;
 using System.Globalization;
-using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace SolvoRio.Library_Resources
@@ -47,16 +47,25 @@ namespace SolvoRio.Library_Resources
             Controls.Add(new Label { Text = "Processing, please wait ...", Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
         }
 
-        // Under Mono this dialog, shown on a thread of its own, disables every open form, and its thread is
-        // aborted before it can enable them again; so once shown it enables them itself, on their own threads.
-        protected override void OnShown(EventArgs e)
+        // The screens show this on a thread of their own and end it by aborting that thread. Under Mono an
+        // abort that lands inside the windowing code breaks it for every thread, and a modal dialog's
+        // disabled forms are never enabled again; so the splash is shown modeless and its messages are
+        // handled in a finally block, where the abort waits until the splash has disposed itself (a form of another thread's
+        // modal dialog is disabled, and Mono ignores its Close).
+        public new DialogResult ShowDialog()
         {
-            base.OnShown(e);
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            try { }
+            finally
             {
-                if (form != this && form.IsHandleCreated)
-                    form.BeginInvoke((Action)(() => form.Enabled = true));
+                Show();
+                while ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) == 0)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                Dispose();
             }
+            return DialogResult.None;
         }
     }
 }

@@ -88,6 +88,7 @@ namespace EFTFPX.Sending.Tests
                 string today = DateTime.Today.ToString("MM/dd/yyyy");
                 Assert.Equal(2L, Db.Scalar("SELECT COUNT(*) FROM PAYMENT WHERE SENDING=1 AND SEND_DATE=@p0 AND SEND_TIME<>''", today));
                 Assert.Equal(new[] { "E3" }, Ui.Listed(screen));
+                Assert.True(screen.Enabled);
             }
         }
 
