@@ -72,6 +72,7 @@ namespace DevExpress.XtraGrid
             }
             Main.FocusedRowChanged += (s, e) => ShowDetail();
             Main.Grid.DataBindingComplete += (s, e) => { ShowSummary(); ShowDetail(); };
+            Main.Grid.RowsRemoved += (s, e) => ShowSummary();
         }
 
         private void ShowDetail()
