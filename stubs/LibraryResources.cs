@@ -49,9 +49,9 @@ namespace SolvoRio.Library_Resources
 
         // The screens show this on a thread of their own and end it by aborting that thread. Under Mono an
         // abort that lands inside the windowing code breaks it for every thread, and a modal dialog's
-        // disabled forms are never enabled again; so the splash is shown modeless and its messages are
-        // handled in a finally block, where the abort waits until the splash has disposed itself (a form of another thread's
-        // modal dialog is disabled, and Mono ignores its Close).
+        // disabled forms are never enabled again. So the splash is shown modeless, and its messages are
+        // handled in a finally block, where the abort waits until the splash has disposed itself (Dispose,
+        // since Mono ignores Close on a form that another thread's modal dialog has disabled).
         public new DialogResult ShowDialog()
         {
             try { }
