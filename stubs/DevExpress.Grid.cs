@@ -45,7 +45,7 @@ namespace DevExpress.XtraGrid
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; Main.Bind(value); }
+            set { dataSource = value; Main.Bind(value); ShowSummary(); }
         }
 
         private ColumnView Main { get { return (ColumnView)MainView; } }
@@ -72,7 +72,6 @@ namespace DevExpress.XtraGrid
             }
             Main.FocusedRowChanged += (s, e) => ShowDetail();
             Main.Grid.DataBindingComplete += (s, e) => { ShowSummary(); ShowDetail(); };
-            Main.Grid.RowsRemoved += (s, e) => ShowSummary();
         }
 
         private void ShowDetail()
@@ -87,7 +86,7 @@ namespace DevExpress.XtraGrid
 
         private void ShowSummary()
         {
-            IEnumerable<DataRowView> rows = Main.Grid.Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem);
+            IEnumerable<DataRowView> rows = ((DataTable)dataSource).DefaultView.Cast<DataRowView>();
             footer.Text = string.Join("   ", Main.ShownColumns()
                 .Where(c => c.SummaryItem.SummaryType == SummaryItemType.Sum)
                 .Select(c => string.Format(c.SummaryItem.DisplayFormat,

@@ -69,6 +69,29 @@ namespace EFTFPX.Sending.Tests
         }
 
         [Fact]
+        public void FilterReloadsTheListAndItsTotalDateBoxTogglesTheDatesAndExitCloses()
+        {
+            Db.Payment("E1", "P", 10.00m, 0, 10.00m);
+            using (SendingList screen = Ui.Open(ok => new SendingList(ref ok)))
+            {
+                Db.Payment("E2", "P", 20.50m, 0, 20.50m);
+                Assert.Empty(Ui.Click(screen, "btnSearch_Click"));
+                Assert.Equal(new[] { "E1", "E2" }, Ui.Listed(screen));
+                Label footer = Ui.Field<Control>(screen, "gridSendLst").Controls.OfType<Label>().Single(l => l.Dock == DockStyle.Bottom);
+                Assert.EndsWith("30.50", footer.Text);
+
+                Control[] dates = { Ui.Field<Control>(screen, "dteFromDate"), Ui.Field<Control>(screen, "dteToDate") };
+                Ui.Field<CheckBox>(screen, "chkDate").Checked = true;
+                Assert.All(dates, d => Assert.True(d.Enabled));
+                Ui.Field<CheckBox>(screen, "chkDate").Checked = false;
+                Assert.All(dates, d => Assert.False(d.Enabled));
+
+                Ui.Click(screen, "btnExit_Click");
+                Assert.True(screen.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void SendOfTwoPaymentsWritesOneFileRunsTheGatewayAndMarksThemSent()
         {
             Db.Payment("E1", "P", 10.00m, 0, 10.00m);
