@@ -71,7 +71,7 @@ namespace DevExpress.XtraGrid
                 Controls.Add(detail);
             }
             Main.FocusedRowChanged += (s, e) => ShowDetail();
-            Main.Grid.DataBindingComplete += (s, e) => { ShowSummary(); ShowDetail(); };
+            Main.Grid.DataBindingComplete += (s, e) => ShowDetail();
         }
 
         private void ShowDetail()
