@@ -192,20 +192,20 @@ namespace SolvoRio.EFTFPX.Sending
         {
             string sstr = "";
             if (strCheck.Trim().Length < slen)
-                sstr = strCheck + sstr.PadRight(slen - strCheck.Length);
+                sstr = strCheck.PadRight(slen);
             else
                 sstr = strCheck;
             return sstr;
         }
         /// <summary>
-        /// Right-pads to slen. The check uses the trimmed length but the padding uses the full
-        /// length, and longer text is returned uncut, so fixed widths hold only for short input.
+        /// Right-pads to slen. Text whose full length already reaches slen, and longer text, are
+        /// returned uncut, so fixed widths hold only for short input.
         /// </summary>
         private string PadRSpace(string strCheck, int slen)
         {
             string sstr = "";
             if (strCheck.Trim().Length < slen)
-                sstr = strCheck + sstr.PadRight(slen - strCheck.Length);
+                sstr = strCheck.PadRight(slen);
             else
                 sstr = strCheck;
             return sstr;

@@ -56,6 +56,7 @@ namespace SolvoRio.EFTFPX.Sending
             {
                 MessageBox.Show("Fail to connect to database", "Open Connection");
                 lTrue = false;
+                return;
             }
 
             string[] Table = { EFTTableName.Payment, EFTTableName.EFTSend };
@@ -72,6 +73,7 @@ namespace SolvoRio.EFTFPX.Sending
             {
                 MessageBox.Show("Fail to connect to database", "Open Connection");
                 lTrue = false;
+                return;
             }
 
             string[] Table_DB1 = { ERMS.ShareTable.TableName.Bank, TableCenter.TableName.Receiver };
@@ -222,16 +224,17 @@ namespace SolvoRio.EFTFPX.Sending
 
                     LoadingThread.Abort();
 
-                    Update_Status();
-
-                    this.Focus();
-                    MessageBox.Show("Job has been reset.", "Reset", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    if (Update_Status())
+                    {
+                        this.Focus();
+                        MessageBox.Show("Job has been reset.", "Reset", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    }
                     lValue = LoadTable();
                     if (!lValue)
                         return;
                 }
             }
-            catch (Exception)
+            catch (Exception eLog)
             {
                 Cursor.Current = currentCursor;
                 lValue = LoadingThread.ThreadState == ThreadState.Running;
@@ -239,6 +242,7 @@ namespace SolvoRio.EFTFPX.Sending
                 {
                     LoadingThread.Abort();
                 }
+                MessageBox.Show(eLog.Message, "Reset EFT", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
 
@@ -257,8 +261,11 @@ namespace SolvoRio.EFTFPX.Sending
         private bool LoadTable()
         {
             sfilter = " where (sending<>0) ";
+            if (chkDate.Checked)
+                sfilter = sfilter + "and VALUE_DATE >= @p0 and VALUE_DATE < @p1 ";
 
-            if (!GetMainView_PaymentRecords(DBTable_Payment, sfilter, ref EFTDataset))
+            if (!GetMainView_PaymentRecords(DBTable_Payment, sfilter, ref EFTDataset,
+                    dteFromDate.DateTime.Date, dteToDate.DateTime.Date.AddDays(1)))
                 return false;
 
             if (
@@ -309,7 +316,7 @@ namespace SolvoRio.EFTFPX.Sending
                 i = 1;
                 foreach (DataRow row in rows)
                 {
-                    Array.Resize(ref mPayment, mPayment.Length + i);
+                    Array.Resize(ref mPayment, i);
                     mPayment[i - 1] = row["EFT_NO"].ToString();
                     i += 1;
                 }
@@ -348,14 +355,15 @@ namespace SolvoRio.EFTFPX.Sending
 
                 returnValue = true;
             }
-            catch (Exception)
+            catch (Exception eLog)
             {
+                MessageBox.Show(eLog.Message, "Update Status", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 returnValue = false;
             }
             return returnValue;
         }
 
-        public bool GetMainView_PaymentRecords(string DSTableName, string sFilter, ref DataSet ds)
+        public bool GetMainView_PaymentRecords(string DSTableName, string sFilter, ref DataSet ds, params object[] values)
         {
             bool lValue = false;
             try
@@ -366,7 +374,7 @@ namespace SolvoRio.EFTFPX.Sending
                     SelStmt = SelStmt + sFilter;
                 }
 
-                lValue = DBConnect.GetTableRecords(DSTableName, SelStmt, ref EFTDataset);
+                lValue = DBConnect.GetTableRecords(DSTableName, SelStmt, ref EFTDataset, values);
                 if (!lValue)
                 {
                     MessageBox.Show("Error", "Error On Gets MainView Records");

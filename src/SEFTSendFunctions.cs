@@ -148,6 +148,8 @@ namespace SolvoRio.EFTFPX.Sending
 				StrRead = new StreamReader(BizlinkPath.ApplPath + @"\xTrans.log");
 				if (StrRead.EndOfStream)
 				{
+					StrRead.Close();
+					CloseLogFile();
 					return xTransReturnCodeRet;
 				}
 				do
@@ -163,6 +165,7 @@ namespace SolvoRio.EFTFPX.Sending
 					}
 				}
 				while(!(StrRead.EndOfStream));
+				StrRead.Close();
 				stwtrSMKLog.WriteLine(System.DateTime.Now.ToString() + BizlinkPath.ApplPath);
 
 			}

@@ -100,6 +100,7 @@ namespace SolvoRio.EFTFPX.Sending
             {
                 MessageBox.Show("Fail to connect to database", "Open Connection");
                 lTrue = false;
+                return;
             }
 
 
@@ -118,6 +119,7 @@ namespace SolvoRio.EFTFPX.Sending
                 {
                     MessageBox.Show("Fail to connect to database", "Open Connection");
                     lTrue = false;
+                    return;
                 }
 
                 sTableName = new string[2] {
@@ -288,10 +290,13 @@ namespace SolvoRio.EFTFPX.Sending
                     // Status is written only after the file is generated, and it reads the ticks
                     // again rather than mPayment, so any row ticked at this point is marked
                     // SENDING=1.
-                    Update_Status();
-                    this.Focus();
-                    MessageBox.Show("Job has been submitted.", "Submit", 
-                        MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    // "Job has been submitted." is shown only when every ticked row was marked.
+                    if (Update_Status())
+                    {
+                        this.Focus();
+                        MessageBox.Show("Job has been submitted.", "Submit", 
+                            MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                 }
 
                 // The list is reloaded on both success and failure; sent rows drop out because the
@@ -299,7 +304,7 @@ namespace SolvoRio.EFTFPX.Sending
                 if (LoadTable() == false) { return; }
             }
 
-            catch (Exception)
+            catch (Exception eLog)
             {
                 Cursor.Current = currentCursor;
 
@@ -308,6 +313,7 @@ namespace SolvoRio.EFTFPX.Sending
                 {
                     LoadingThread.Abort();
                 }
+                MessageBox.Show(eLog.Message, "Sending EFT", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
 
@@ -324,11 +330,14 @@ namespace SolvoRio.EFTFPX.Sending
 
         private bool LoadTable()
         {
-            // The date range controls are not applied here; every unsent payment is loaded
-            // regardless of the Value Date filter.
+            // With the Value Date box ticked, only unsent payments whose value date falls within
+            // the From and To dates, both days included, are loaded.
             sfilter = " where (sending=0 OR sending IS NULL) ";
+            if (chkDate.Checked)
+                sfilter = sfilter + "and VALUE_DATE >= @p0 and VALUE_DATE < @p1 ";
 
-            if (GetMainView_PaymentRecords(DBTable_Payment, sfilter, ref EFTDataset) == false)
+            if (GetMainView_PaymentRecords(DBTable_Payment, sfilter, ref EFTDataset,
+                    dteFromDate.DateTime.Date, dteToDate.DateTime.Date.AddDays(1)) == false)
                 return false;
 
             if (GetLevel1_PayItemRecords(EFTTableName.PayItem, ref EFTDataset) == false)
@@ -413,7 +422,8 @@ namespace SolvoRio.EFTFPX.Sending
                 PickTime = DateTime.Now.ToString("HH:mm");
 
                 // Each payment is updated with its own statement and there is no transaction, so a
-                // failure part way leaves the earlier rows marked as sent and returns false.
+                // failure part way leaves the earlier rows marked as sent, shows the error and
+                // returns false.
                 foreach (DataRow drow in EFTDataset.Tables[EFTTableName.Payment].Select("Select='true'"))
                 {
                     sqltxt = "UPDATE " + EFTTableName.Payment +
@@ -424,8 +434,9 @@ namespace SolvoRio.EFTFPX.Sending
                 }
                 RetValue = true;
             }
-            catch (Exception)
+            catch (Exception eLog)
             {
+                MessageBox.Show(eLog.Message, "Update Status", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 RetValue = false;
 
             }
@@ -433,13 +444,13 @@ namespace SolvoRio.EFTFPX.Sending
             return RetValue;
         }
 
-        public Boolean GetMainView_PaymentRecords(string DSTableName, string sFilter, ref DataSet ds)
+        public Boolean GetMainView_PaymentRecords(string DSTableName, string sFilter, ref DataSet ds, params object[] values)
         {
             Boolean RetValue = false;
             try
             {
                 // The filter text is appended as is, so it must begin with a space and a WHERE
-                // clause.
+                // clause; values fill its @p0, @p1 and so on in order.
                 String SqlText = "select * from " + EFTTableName.Payment;
 
                 if (sFilter != "")
@@ -448,7 +459,7 @@ namespace SolvoRio.EFTFPX.Sending
                 }
 
                 // Rows are loaded into the form's EFTDataset, not into the ds argument.
-                if (!(DBConnect.GetTableRecords(DSTableName, SqlText, ref EFTDataset)))
+                if (!(DBConnect.GetTableRecords(DSTableName, SqlText, ref EFTDataset, values)))
                 {
                     MessageBox.Show("Error", "Error On Gets MainView Records");
                     RetValue = false;

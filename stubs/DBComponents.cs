@@ -66,7 +66,8 @@ namespace SolvoRio.Library.DBComponents
         }
 
         // Refills the dataset's table of that name in place, so its added columns and relations stay.
-        public bool GetTableRecords(string table, string sql, ref DataSet ds)
+        // The values are the query's parameters @p0, @p1 and so on.
+        public bool GetTableRecords(string table, string sql, ref DataSet ds, params object[] values)
         {
             try
             {
@@ -74,6 +75,7 @@ namespace SolvoRio.Library.DBComponents
                 target.Clear();
                 using (MySqlDataAdapter adapter = new MySqlDataAdapter(sql, connection))
                 {
+                    for (int i = 0; i < values.Length; i++) adapter.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
                     adapter.Fill(target);
                 }
                 return true;

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Drawing;
 using System.Globalization;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -51,7 +52,12 @@ namespace SolvoRio.Library_Resources
         // abort that lands inside the windowing code breaks it for every thread, and a modal dialog's
         // disabled forms are never enabled again. So the splash is shown modeless, and its messages are
         // handled in a finally block, where the abort waits until the splash has disposed itself (Dispose,
-        // since Mono ignores Close on a form that another thread's modal dialog has disabled).
+        // since Mono ignores Close on a form that another thread's modal dialog has disabled). It waits in
+        // native code, as a dialog's message loop does, so its thread reads Running, which the screens'
+        // error handlers check before they abort it.
+        [DllImport("libc")]
+        private static extern int usleep(uint microseconds);
+
         public new DialogResult ShowDialog()
         {
             try { }
@@ -61,7 +67,7 @@ namespace SolvoRio.Library_Resources
                 while ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) == 0)
                 {
                     Application.DoEvents();
-                    Thread.Sleep(50);
+                    usleep(50000);
                 }
                 Dispose();
             }

@@ -86,6 +86,15 @@ namespace EFTFPX.Sending.Tests
         }
 
         [Fact]
+        public void ANameLongOnlyByItsTrailingSpacesIsWrittenUncut()
+        {
+            Db.Payment("E1", "P", 10.00m, 0, 10.00m);
+            string name = Db.Company + new string(' ', 20);
+            Db.WithSetting("CompanyName", name, () =>
+                Assert.Equal("NAD OY  " + "AGT01".PadRight(17) + " " + name, Line(Send("E1")[0], "NAD OY")));
+        }
+
+        [Fact]
         public void EachBlockClosesWithItsAUTChecksum()
         {
             Db.Payment("E1", "P", 10.00m, 0, 10.00m);

@@ -55,6 +55,28 @@ namespace EFTFPX.Sending.Tests
                        eftNo, "J" + i, eftNo + "-" + i, items[i]);
         }
 
+        // Runs act with one connection string or app setting of the program's config set to value. Mono reads
+        // the config once and keeps it, so the kept value is changed in place.
+        public static void WithSetting(string name, string value, Action act)
+        {
+            ConfigurationSection section = (ConfigurationSection)ConfigurationManager.GetSection("connectionStrings");
+            Configuration config = (Configuration)typeof(ConfigurationElement)
+                .GetField("_configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(section);
+            ConnectionStringSettings connection = config.ConnectionStrings.ConnectionStrings[name];
+            KeyValueConfigurationElement setting = config.AppSettings.Settings[name];
+            string old = connection != null ? connection.ConnectionString : setting.Value;
+            Action<string> set = v => { if (connection != null) connection.ConnectionString = v; else setting.Value = v; };
+            try
+            {
+                set(value);
+                act();
+            }
+            finally
+            {
+                set(old);
+            }
+        }
+
         public static string[] FlatFile()
         {
             Bizlink.FieldName_Bizlink gateway = new Bizlink().GetFieldName_Bizlink();

@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using SolvoRio.EFTFPX.EFTEntry;
 using SolvoRio.EFTFPX.Sending;
+using SolvoRio.EFTFPX.TableCenter;
 using Xunit;
 
 namespace EFTFPX.Sending.Tests
@@ -80,9 +84,13 @@ namespace EFTFPX.Sending.Tests
                 Label footer = Ui.Field<Control>(screen, "gridSendLst").Controls.OfType<Label>().Single(l => l.Dock == DockStyle.Bottom);
                 Assert.EndsWith("30.50", footer.Text);
 
-                Control[] dates = { Ui.Field<Control>(screen, "dteFromDate"), Ui.Field<Control>(screen, "dteToDate") };
+                DateTimePicker[] dates = { Ui.Field<DateTimePicker>(screen, "dteFromDate"), Ui.Field<DateTimePicker>(screen, "dteToDate") };
                 Ui.Field<CheckBox>(screen, "chkDate").Checked = true;
                 Assert.All(dates, d => Assert.True(d.Enabled));
+                Db.Scalar("UPDATE PAYMENT SET VALUE_DATE='2026-12-21' WHERE EFT_NO='E2'");
+                foreach (DateTimePicker date in dates) date.Value = new DateTime(2026, 12, 20);
+                Assert.Empty(Ui.Click(screen, "btnSearch_Click"));
+                Assert.Equal(new[] { "E1" }, Ui.Listed(screen));
                 Ui.Field<CheckBox>(screen, "chkDate").Checked = false;
                 Assert.All(dates, d => Assert.False(d.Enabled));
 
@@ -116,9 +124,10 @@ namespace EFTFPX.Sending.Tests
         }
 
         [Fact]
-        public void SendNeedsATickAndStopsAtAPaymentWithoutItems()
+        public void SendNeedsATickAndReportsAPaymentWithoutItemsAMissingGatewayAndAFailedStatusUpdate()
         {
             Db.Payment("E1", "P", 10.00m, 0);
+            Db.Payment("E2", "P", 20.00m, 0, 20.00m);
             using (SendingList screen = Ui.Open(ok => new SendingList(ref ok)))
             {
                 Assert.Equal(new[] { "No Record Selected..." }, Ui.Click(screen, "btnSend_Click"));
@@ -128,19 +137,51 @@ namespace EFTFPX.Sending.Tests
                 Assert.Empty(Ui.Ticked(screen));
                 Assert.Empty(Db.GatewayLog());
                 Assert.Equal(0, Db.Scalar("SELECT SENDING FROM PAYMENT WHERE EFT_NO='E1'"));
+
+                string gateway = new Bizlink().GetFieldName_Bizlink().ApplPath + "API.EXE";
+                File.Move(gateway, gateway + ".off");
+                try
+                {
+                    Ui.Tick(screen, "E2");
+                    Assert.Single(Ui.Click(screen, "btnSend_Click"));
+                    Assert.True(Ui.Field<Thread>(screen, "LoadingThread").Join(5000));
+                }
+                finally
+                {
+                    File.Move(gateway + ".off", gateway);
+                }
+
+                Db.Scalar("RENAME TABLE PAYMENT TO PAYMENT_GONE");
+                try
+                {
+                    List<string> messages = Ui.Click(screen, "btnSend_Click");
+                    Assert.DoesNotContain("Job has been submitted.", messages);
+                    Assert.Contains(messages, m => m.Contains("PAYMENT"));
+                }
+                finally
+                {
+                    Db.Scalar("RENAME TABLE PAYMENT_GONE TO PAYMENT");
+                }
             }
         }
 
         [Fact]
-        public void ResetListListsSentPaymentsAndResetsTwiceInOneWindow()
+        public void ResetListListsSentPaymentsByValueDateResetsTwiceInOneWindowAndReportsAFailedReset()
         {
             Db.Payment("E1", "P", 10.00m, 1, 10.00m);
             Db.Payment("E2", "P", 20.00m, 1, 20.00m);
             Db.Payment("E3", "P", 30.00m, 0, 30.00m);
+            Db.Payment("E4", "P", 40.00m, 1, 40.00m);
             Db.Scalar("UPDATE PAYMENT SET SIGN_CTRL=1");
+            Db.Scalar("UPDATE PAYMENT SET VALUE_DATE='2026-12-21' WHERE EFT_NO='E4'");
             Db.Scalar("INSERT INTO PAYCHR VALUES ('E1'), ('E2')");
             using (ResetList screen = Ui.Open(ok => new ResetList(ref ok)))
             {
+                Assert.Equal(new[] { "E1", "E2", "E4" }, Ui.Listed(screen));
+                Ui.Field<CheckBox>(screen, "chkDate").Checked = true;
+                foreach (string name in new[] { "dteFromDate", "dteToDate" })
+                    Ui.Field<DateTimePicker>(screen, name).Value = new DateTime(2026, 12, 20);
+                Assert.Empty(Ui.Click(screen, "btnSearch_Click"));
                 Assert.Equal(new[] { "E1", "E2" }, Ui.Listed(screen));
                 foreach (string eftNo in new[] { "E1", "E2" })
                 {
@@ -150,11 +191,26 @@ namespace EFTFPX.Sending.Tests
                     Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM PAYCHR WHERE EFT_NO=@p0", eftNo));
                     Assert.DoesNotContain(eftNo, Ui.Listed(screen));
                 }
+
+                Ui.Field<CheckBox>(screen, "chkDate").Checked = false;
+                Ui.Click(screen, "btnSearch_Click");
+                Ui.Tick(screen, "E4");
+                Db.Scalar("RENAME TABLE PAYCHR TO PAYCHR_GONE");
+                try
+                {
+                    List<string> messages = Ui.Click(screen, "btnReset_Click", DialogResult.Yes);
+                    Assert.DoesNotContain("Job has been reset.", messages);
+                    Assert.Contains(messages, m => m.Contains("PAYCHR"));
+                }
+                finally
+                {
+                    Db.Scalar("RENAME TABLE PAYCHR_GONE TO PAYCHR");
+                }
             }
         }
 
         [Fact]
-        public void AScreenWhoseTableIsMissingDoesNotOpen()
+        public void AScreenWhoseTableOrConnectionIsMissingDoesNotOpen()
         {
             Db.Scalar("RENAME TABLE EFTSEND TO EFTSEND_GONE");
             try
@@ -166,6 +222,12 @@ namespace EFTFPX.Sending.Tests
             {
                 Db.Scalar("RENAME TABLE EFTSEND_GONE TO EFTSEND");
             }
+            foreach (string name in new[] { "SystemDB", "TableDB" })
+                Db.WithSetting(name, "Server=127.0.0.1;Port=1", () =>
+                {
+                    foreach (string[] args in new[] { new string[0], new[] { "reset" } })
+                        Assert.Equal(new[] { "Fail to connect to database" }, Ui.Answer(DialogResult.OK, () => Program.Main(args)));
+                });
         }
     }
 }
