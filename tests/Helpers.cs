@@ -77,6 +77,20 @@ namespace EFTFPX.Sending.Tests
             }
         }
 
+        // Runs act with the table renamed away, then puts it back.
+        public static void WithoutTable(string table, Action act)
+        {
+            Scalar("RENAME TABLE " + table + " TO " + table + "_GONE");
+            try
+            {
+                act();
+            }
+            finally
+            {
+                Scalar("RENAME TABLE " + table + "_GONE TO " + table);
+            }
+        }
+
         public static string[] FlatFile()
         {
             Bizlink.FieldName_Bizlink gateway = new Bizlink().GetFieldName_Bizlink();

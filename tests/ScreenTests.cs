@@ -151,17 +151,12 @@ namespace EFTFPX.Sending.Tests
                     File.Move(gateway + ".off", gateway);
                 }
 
-                Db.Scalar("RENAME TABLE PAYMENT TO PAYMENT_GONE");
-                try
+                Db.WithoutTable("PAYMENT", () =>
                 {
                     List<string> messages = Ui.Click(screen, "btnSend_Click");
                     Assert.DoesNotContain("Job has been submitted.", messages);
                     Assert.Contains(messages, m => m.Contains("PAYMENT"));
-                }
-                finally
-                {
-                    Db.Scalar("RENAME TABLE PAYMENT_GONE TO PAYMENT");
-                }
+                });
             }
         }
 
@@ -195,33 +190,23 @@ namespace EFTFPX.Sending.Tests
                 Ui.Field<CheckBox>(screen, "chkDate").Checked = false;
                 Ui.Click(screen, "btnSearch_Click");
                 Ui.Tick(screen, "E4");
-                Db.Scalar("RENAME TABLE PAYCHR TO PAYCHR_GONE");
-                try
+                Db.WithoutTable("PAYCHR", () =>
                 {
                     List<string> messages = Ui.Click(screen, "btnReset_Click", DialogResult.Yes);
                     Assert.DoesNotContain("Job has been reset.", messages);
                     Assert.Contains(messages, m => m.Contains("PAYCHR"));
-                }
-                finally
-                {
-                    Db.Scalar("RENAME TABLE PAYCHR_GONE TO PAYCHR");
-                }
+                });
             }
         }
 
         [Fact]
         public void AScreenWhoseTableOrConnectionIsMissingDoesNotOpen()
         {
-            Db.Scalar("RENAME TABLE EFTSEND TO EFTSEND_GONE");
-            try
+            Db.WithoutTable("EFTSEND", () =>
             {
                 foreach (string[] args in new[] { new string[0], new[] { "reset" } })
                     Assert.Equal(new[] { "Table EFTSEND is missing from the database." }, Ui.Answer(DialogResult.OK, () => Program.Main(args)));
-            }
-            finally
-            {
-                Db.Scalar("RENAME TABLE EFTSEND_GONE TO EFTSEND");
-            }
+            });
             foreach (string name in new[] { "SystemDB", "TableDB" })
                 Db.WithSetting(name, "Server=127.0.0.1;Port=1", () =>
                 {
