@@ -312,10 +312,6 @@ namespace SolvoRio.EFTFPX.Sending
                     }
                     cval = cval.PadLeft(length, PadValue);
                 }
-                else
-                {
-                    cval = cval;
-                }
             }
             catch (Exception)
             {
@@ -329,9 +325,7 @@ namespace SolvoRio.EFTFPX.Sending
         private bool UpdateEFTSend(string sEFTNO, string sSendCode)
         {
             bool flag = false;
-            int ilocation = 0;
             string ssend_date = ""; string ssend_tm = "";
-            DataRow NewEFTRows = null;
 
             GetEFTSendRecs(SEFTSend.TableName, "", ref DBDataset);
 
@@ -407,8 +401,6 @@ namespace SolvoRio.EFTFPX.Sending
         private static void SetDBCommand_EFTSEND(DBMethods DBConnect)
         {
             string selectCommand = "";
-            string SEND_CODE = "";
-            string EFT_NO = "";
 
             selectCommand = "INSERT INTO " + SEFTSend.TableName + " (SEND_CODE,EFT_NO,COUNTER,BY_USER, " +
                          " SEND_DATE, SEND_TIME, STATUS, BRANCH,DECL_TYPE  ) VALUES (  @SEND_CODE, @EFT_NO, @COUNTER, @BY_USER, @SEND_DATE, @SEND_TIME, @STATUS," +
@@ -716,8 +708,6 @@ namespace SolvoRio.EFTFPX.Sending
 
         private void LineSection_FIISection()
         {
-            string strBranchID = BankAccountDetails.BranchCode;
-            
             sval = "FCA 15  " + PadRSpace(BankAccountDetails.BranchCode, 17) + " BNM " + PadRSpace(BankAccountDetails.AccountNo, 17) + " MYR";
             StreamWriteLine(sval);
 

@@ -54,10 +54,6 @@ namespace SolvoRio.EFTFPX.Sending
 		public static bool Activate()
 		{
 			bool blnSuccess = false;
-			string message = "";
-			bool blnResult = false;
-			string strMsg = "";
-			long lngResult = 0;
 			Process process;
 			
 			if (!Directory.Exists(BizlinkPath.EDIProcessPath))
@@ -128,7 +124,6 @@ namespace SolvoRio.EFTFPX.Sending
 			bool xTransReturnCodeRet = false;
 			try
 			{
-				FileStream FileStr = null;
 				StreamReader StrRead = null;
 				string sLogString = "";
 				
