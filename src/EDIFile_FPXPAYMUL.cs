@@ -561,7 +561,7 @@ namespace SolvoRio.EFTFPX.Sending
                     icnt += 1;
                     // Pay items are numbered from 1 within this payment, zero-padded to six
                     // digits, e.g. "SEQ 000003".
-                    sval = "SEQ " + icnt.ToString().PadLeft(6, Convert.ToChar("0"));
+                    sval = "SEQ " + icnt.ToString().PadLeft(6, '0');
                     StreamWriteLine(sval);
 
                     mAmount = Convert.ToDecimal(drItem["Amount"]);
@@ -673,7 +673,7 @@ namespace SolvoRio.EFTFPX.Sending
 
         private void LineSection_Start()
         {
-            sval = "LIN " + PadString(RecordCount, 6, Convert.ToChar("0"));
+            sval = "LIN " + PadString(RecordCount, 6, '0');
             StreamWriteLine(sval);
         }
 
@@ -693,12 +693,12 @@ namespace SolvoRio.EFTFPX.Sending
         private void LineSection_AEKSection()
         {
             
-            sval = "RFFAAEK " + this.sSendCode + PadString(RecordCount, 4, Convert.ToChar("0"));
+            sval = "RFFAAEK " + this.sSendCode + PadString(RecordCount, 4, '0');
             StreamWriteLine(sval);
 
             // The instruction number for the checksum is the send code plus the four-digit line
             // number, e.g. send code + "0001" when RecordCount is 1.
-            cPaymentInstructionNo = this.sSendCode + PadString(RecordCount, 4, Convert.ToChar("0"));
+            cPaymentInstructionNo = this.sSendCode + PadString(RecordCount, 4, '0');
         }
         private void LineSection_BUSSection()
         {

@@ -101,7 +101,7 @@ namespace SolvoRio.EFTFPX.Sending
 
         private void repositoryItemCheckEdit1_Click(object sender, EventArgs e)
         {
-            int index = Convert.ToInt32(gridPayment.FocusedRowHandle);
+            int index = gridPayment.FocusedRowHandle;
             DataRow r1 = gridPayment.GetDataRow(index);
             string _Date = Convert.ToDateTime(r1["VALUE_DATE"]).ToString("d", GlobalParameter.GBDateFormat);
             string _Time = DateTime.Today.ToString("d", GlobalParameter.GBDateFormat);

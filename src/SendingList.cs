@@ -90,7 +90,7 @@ namespace SolvoRio.EFTFPX.Sending
         /// </summary>
         public SendingList(ref bool lTrue)
         {
-            String[] sTableName = new string[2];
+            String[] sTableName;
             bool blnRet;
             
             // The system database must hold the payment and send tables before the table database
@@ -153,7 +153,7 @@ namespace SolvoRio.EFTFPX.Sending
 
         private void repositoryItemCheckEdit1_Click(object sender, EventArgs e)
         {
-            int irowhnd = Convert.ToInt32(gridPayment.FocusedRowHandle);
+            int irowhnd = gridPayment.FocusedRowHandle;
             DataRow drow = gridPayment.GetDataRow(irowhnd);
 
             String eftValueDate = Convert.ToDateTime(drow["VALUE_DATE"]).ToString("d",GlobalParameter.GBDateFormat);
