@@ -503,7 +503,7 @@ namespace SolvoRio.EFTFPX.Sending
             this.Controls.Add(this.grpFilter);
             this.Name = "ResetList";
             this.Text = "Payment Record Listing - Reset";
-            this.Load += new System.EventHandler(this.SendingLst_Load);
+            this.Load += new System.EventHandler(this.ResetList_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridSendLst)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridPayment)).EndInit();

@@ -51,35 +51,31 @@ namespace SolvoRio.EFTFPX.Sending
 
         public ResetList(ref bool lTrue)
         {
-            bool lValue = DBConnect.OpenDBConnection("SystemDB");
-            if (!lValue)
+            if (!DBConnect.OpenDBConnection("SystemDB"))
             {
                 MessageBox.Show("Fail to connect to database", "Open Connection");
                 lTrue = false;
                 return;
             }
 
-            string[] Table = { EFTTableName.Payment, EFTTableName.EFTSend };
+            string[] SystemDBTables = { EFTTableName.Payment, EFTTableName.EFTSend };
 
-            lValue = DBConnect.CheckDBTable(Table);
-            if (!lValue)
+            if (!DBConnect.CheckDBTable(SystemDBTables))
             {
                 lTrue = false;
                 return;
             }
 
-            lValue = DBConnect.OpenDBConnection("TableDB");
-            if (!lValue)
+            if (!DBConnect.OpenDBConnection("TableDB"))
             {
                 MessageBox.Show("Fail to connect to database", "Open Connection");
                 lTrue = false;
                 return;
             }
 
-            string[] Table_DB1 = { ERMS.ShareTable.TableName.Bank, TableCenter.TableName.Receiver };
+            string[] TableDBTables = { ERMS.ShareTable.TableName.Bank, TableCenter.TableName.Receiver };
 
-            lValue = DBConnect.CheckDBTable(Table_DB1);
-            if (!lValue)
+            if (!DBConnect.CheckDBTable(TableDBTables))
             {
                 lTrue = false;
                 return;
@@ -89,7 +85,7 @@ namespace SolvoRio.EFTFPX.Sending
             InitializeComponent();
         }
 
-        private void SendingLst_Load(object sender, EventArgs e)
+        private void ResetList_Load(object sender, EventArgs e)
         {
             dteFromDate.DateTime = DateTime.Today;
             dteToDate.DateTime = DateTime.Today;
@@ -102,9 +98,9 @@ namespace SolvoRio.EFTFPX.Sending
         private void repositoryItemCheckEdit1_Click(object sender, EventArgs e)
         {
             int index = gridPayment.FocusedRowHandle;
-            DataRow r1 = gridPayment.GetDataRow(index);
-            string _Date = Convert.ToDateTime(r1["VALUE_DATE"]).ToString("d", GlobalParameter.GBDateFormat);
-            string _Time = DateTime.Today.ToString("d", GlobalParameter.GBDateFormat);
+            DataRow row = gridPayment.GetDataRow(index);
+            string valueDate = Convert.ToDateTime(row["VALUE_DATE"]).ToString("d", GlobalParameter.GBDateFormat);
+            string today = DateTime.Today.ToString("d", GlobalParameter.GBDateFormat);
         }
 
         private void btnView_Click(object sender, EventArgs e)
@@ -127,27 +123,23 @@ namespace SolvoRio.EFTFPX.Sending
 
         private void btnClear_Click(object sender, EventArgs e)
         {
-            bool lValue;
-
             if (EFTDataset.Tables[DBTable_Payment].Rows.Count == 0)
             {
                 return;
             }
 
 
-            DataRow[] r1 = EFTDataset.Tables[DBTable_Payment].Select("SELECT=true");
-            if (r1.Length > 0)
+            DataRow[] rows = EFTDataset.Tables[DBTable_Payment].Select("SELECT=true");
+            if (rows.Length > 0)
             {
-                lValue = MessageBox.Show("Are you sure you want to clear the selected record(s) ?",
-                                         "Information", MessageBoxButtons.YesNo,
-                                         MessageBoxIcon.Question) == DialogResult.Yes;
-                if (lValue)
+                if (MessageBox.Show("Are you sure you want to clear the selected record(s) ?",
+                                    "Information", MessageBoxButtons.YesNo,
+                                    MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    lValue = chkSelectAll.Checked;
-                    if (lValue)
+                    if (chkSelectAll.Checked)
                         chkSelectAll.Checked = false;
                     else
-                        foreach (DataRow row in r1)
+                        foreach (DataRow row in rows)
                         {
                             row["SELECT"] = false;
                         }
@@ -173,26 +165,21 @@ namespace SolvoRio.EFTFPX.Sending
 
         private void chkSelectAll_CheckedChanged(object sender, EventArgs e)
         {
-            bool lValue = EFTDataset.Tables[DBTable_Payment].Rows.Count == 0;
-            if (lValue)
+            if (EFTDataset.Tables[DBTable_Payment].Rows.Count == 0)
                 return;
 
-            foreach (DataRow r1 in EFTDataset.Tables[DBTable_Payment].Rows)
+            foreach (DataRow row in EFTDataset.Tables[DBTable_Payment].Rows)
             {
-                r1["SELECT"] = chkSelectAll.Checked;
+                row["SELECT"] = chkSelectAll.Checked;
             }
         }
 
         private void btnReset_Click(object sender, EventArgs e)
         {
-            bool lValue = false;
-
-
             try
             {
                 DataRow[] rows = EFTDataset.Tables[DBTable_Payment].Select("SELECT='true'");
-                lValue = rows.Length > 0;
-                if (!lValue)
+                if (rows.Length <= 0)
                 {
                     MessageBox.Show("No Record Selected...", "Reset EFT");
                     return;
@@ -204,8 +191,7 @@ namespace SolvoRio.EFTFPX.Sending
                         "Reset Job", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
 
-                lValue = DResult == DialogResult.Yes;
-                if (lValue)
+                if (DResult == DialogResult.Yes)
                 {
                     LoadingThread = new Thread(DoSplash);
                     LoadingThread.Start();
@@ -214,8 +200,7 @@ namespace SolvoRio.EFTFPX.Sending
 
 
 
-                    lValue = GetSend_PaymentRecord();
-                    if (!lValue)
+                    if (!GetSend_PaymentRecord())
                     {
                         return;
                     }
@@ -229,16 +214,14 @@ namespace SolvoRio.EFTFPX.Sending
                         this.Focus();
                         MessageBox.Show("Job has been reset.", "Reset", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
-                    lValue = LoadTable();
-                    if (!lValue)
+                    if (!LoadTable())
                         return;
                 }
             }
             catch (Exception eLog)
             {
                 Cursor.Current = currentCursor;
-                lValue = LoadingThread.ThreadState == ThreadState.Running;
-                if (lValue)
+                if (LoadingThread.ThreadState == ThreadState.Running)
                 {
                     LoadingThread.Abort();
                 }
@@ -312,8 +295,7 @@ namespace SolvoRio.EFTFPX.Sending
             DataRow[] rows = EFTDataset.Tables[DBTable_Payment].Select("SELECT=true");
             if (rows.Length > 0)
             {
-                int i;
-                i = 1;
+                int i = 1;
                 foreach (DataRow row in rows)
                 {
                     Array.Resize(ref mPayment, i);
@@ -338,9 +320,9 @@ namespace SolvoRio.EFTFPX.Sending
                 _time = DateTime.Now.ToString("HH:mm");
 
 
-                foreach (DataRow r1 in EFTDataset.Tables[EFTTableName.Payment].Select("Select='true'"))
+                foreach (DataRow row in EFTDataset.Tables[EFTTableName.Payment].Select("Select='true'"))
                 {
-                    string eftNo = r1["EFT_NO"].ToString().Replace("'", "''");
+                    string eftNo = row["EFT_NO"].ToString().Replace("'", "''");
 
                     sqlStmt = "UPDATE " +
                               EFTTableName.Payment +
@@ -394,7 +376,7 @@ namespace SolvoRio.EFTFPX.Sending
         private void setDetails(int irowhnd)
         {
             ColumnView gview = (ColumnView) gridSendLst.MainView;
-            DataRow[] r1 =
+            DataRow[] rows =
                 EFTDataset.Tables[DBTable_Payment].Select("EFT_NO='" + gview.GetRowCellValue(irowhnd, "EFT_NO").ToString() + "'");
         }
 
