@@ -238,7 +238,7 @@ namespace SolvoRio.EFTFPX.Sending
         private void btnSend_Click(object sender, EventArgs e)
         {
             bool RetValue = false;
-            DataRow[] drow;
+            DataRow[] drows;
 
             try
             {
@@ -246,8 +246,8 @@ namespace SolvoRio.EFTFPX.Sending
                 // The filter matches the bool SELECT column against the string 'true';
                 // DataTable.Select converts it, so this finds the same rows as SELECT=true
                 // elsewhere. Rows never ticked hold DBNull and are not matched.
-                drow = EFTDataset.Tables[DBTable_Payment].Select("SELECT='true'");
-                if (drow.Length <= 0)
+                drows = EFTDataset.Tables[DBTable_Payment].Select("SELECT='true'");
+                if (drows.Length <= 0)
                 {
                     MessageBox.Show("No Record Selected...", "Sending EFT");
                     return;
@@ -280,9 +280,9 @@ namespace SolvoRio.EFTFPX.Sending
                     MessageBox.Show("Please check data before sending,", "Data Error",
                                     MessageBoxButtons.OK, MessageBoxIcon.Stop);
 
-                    foreach (DataRow irows in EFTDataset.Tables[EFTTableName.Payment].Select("Select='true'"))
+                    foreach (DataRow drow in EFTDataset.Tables[EFTTableName.Payment].Select("Select='true'"))
                     {
-                        irows["SELECT"] = false;
+                        drow["SELECT"] = false;
                     }
                 }
                 else
@@ -481,7 +481,7 @@ namespace SolvoRio.EFTFPX.Sending
         private void setDetails(int irowhnd)
         {
             ColumnView view = (ColumnView)gridSendLst.MainView;
-            DataRow[] drow = EFTDataset.Tables[DBTable_Payment].Select("EFT_NO='" + view.GetRowCellValue(irowhnd, "EFT_NO").ToString() + "'");
+            DataRow[] drows = EFTDataset.Tables[DBTable_Payment].Select("EFT_NO='" + view.GetRowCellValue(irowhnd, "EFT_NO").ToString() + "'");
         }
 
         public Boolean GetLevel1_PayItemRecords(string sDSTable, ref DataSet ds)
