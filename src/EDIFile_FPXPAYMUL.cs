@@ -400,9 +400,9 @@ namespace SolvoRio.EFTFPX.Sending
         }
         private static void SetDBCommand_EFTSEND(DBMethods DBConnect)
         {
-            string selectCommand = "";
+            string insertCommand = "";
 
-            selectCommand = "INSERT INTO " + SEFTSend.TableName + " (SEND_CODE,EFT_NO,COUNTER,BY_USER, " +
+            insertCommand = "INSERT INTO " + SEFTSend.TableName + " (SEND_CODE,EFT_NO,COUNTER,BY_USER, " +
                          " SEND_DATE, SEND_TIME, STATUS, BRANCH,DECL_TYPE  ) VALUES (  @SEND_CODE, @EFT_NO, @COUNTER, @BY_USER, @SEND_DATE, @SEND_TIME, @STATUS," +
                                         "@BRANCH,@DECL_TYPE " +
                          ")";
@@ -410,7 +410,7 @@ namespace SolvoRio.EFTFPX.Sending
             {
                 case "MSSQL":
                     SqlCommand cmd = new SqlCommand();
-                    cmd.CommandText = selectCommand;
+                    cmd.CommandText = insertCommand;
                     SetCmdParameter_EFTSEND(ref cmd, DBConnect);
                     MSSQLDBAdapter.InsertCommand = cmd;
                     break;
@@ -418,7 +418,7 @@ namespace SolvoRio.EFTFPX.Sending
                     break;
                 case "ACCESS":
                     OleDbCommand ole_cmd = new OleDbCommand();
-                    ole_cmd.CommandText = selectCommand;
+                    ole_cmd.CommandText = insertCommand;
                     SetCmdParameter_EFTSEND(ref ole_cmd, DBConnect);
                     DB_AccessAdapter.InsertCommand = ole_cmd;
                     break;
